@@ -5,6 +5,9 @@ namespace MyNamespace
 {
 	public partial class MyForm : Form
 	{
+		private Button btnLoad;
+		private PictureBox imgPhoto;
+		
 		public MyForm()
 		{
 			// Update title
@@ -41,6 +44,17 @@ namespace MyNamespace
 			// Add controls to form
 			Controls.Add(btnLoad);
 			Controls.Add(imgPhoto);
+		}
+		
+		// Let the user choose a photo and show it
+		private void OnLoadClick(object sender, System.EventArgs e)
+		{
+			using (OpenFileDialog dlg = new OpenFileDialog())
+			{
+				dlg.Filter = "Image files|*.jpg;*.jpeg;*.png;*.gif;*.bmp|All files|*.*";
+				if (dlg.ShowDialog() == DialogResult.OK)
+					imgPhoto.Image = new Bitmap(dlg.FileName);
+			}
 		}
 		
 		public static void Main()
