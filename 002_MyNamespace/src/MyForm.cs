@@ -14,7 +14,7 @@ namespace MyNamespace
 			Text = "Hello Form 1.4";
 			
 			// Set minimum size
-			MinimumSize = new System.Drawing.Size(200, 200);
+			MinimumSize = new Size(200, 200);
 			
 			// Create and position controls
 			btnLoad = new Button
